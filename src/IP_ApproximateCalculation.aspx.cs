@@ -7,4 +7,9 @@ using System.Web.UI.WebControls.WebParts;
 
 public partial class IP_ApproximateCalculation : System.Web.UI.Page
 {
+    protected HtmlInputHidden hidTaxEnabled;
+    protected HtmlInputHidden hiddecimalcount;
+    protected Repeater rptService;
+    protected Repeater rptAdvance;
+    protected Repeater rptGeneralBill;
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
@@ -42,6 +43,134 @@ namespace ASP
             // The same rule applies to the package flag: only an exact "Y" in SVC_PACKAGE ticks
             // the box.
             checkBox.Checked = string.Equals(Convert.ToString(value, CultureInfo.CurrentCulture), "Y");
+        }
+
+        private void __BuildControl__control144(Control container)
+        {
+            // The one bound slot sits inside the style attribute of the Tax Amount heading, so the
+            // heading hides with the tax cells of the rows.
+            DataBoundLiteralControl literal = new DataBoundLiteralControl(2, 1);
+            literal.TemplateControl = this;
+            literal.SetStaticString(0, "\r\n                                <table id=\"tblService\" style=\"margin-top: 1px; width: 100%;\" border=\"0\" class=\"CommonTable\"\r\n                                    cellspacing=\"0\" cellpadding=\"5\">\r\n                                    <thead>\r\n                                        <tr>\r\n                                            <th width=\"1%\">\r\n                                                Sl#\r\n                                            </th>\r\n                                            <th width=\"10%\">\r\n                                                Date\r\n                                            </th>\r\n                                            <th width=\"15%\">\r\n                                                Service\r\n                                            </th>\r\n                                            <th style=\"width: 5%; text-align: right;\">\r\n                                                Qty\r\n                                            </th>\r\n                                            <th style=\"width: 1%; text-align: right;\">\r\n                                                Rate\r\n                                            </th>\r\n                                            <th style=\"width: 1%; text-align: right;\">\r\n                                                Discount\r\n                                            </th>\r\n                                            <th style=\"width: 1%; text-align: right;\">\r\n                                                Amount\r\n                                            </th>\r\n                                            <th style=\"width: 1%; text-align: right;\">\r\n                                                Copay\r\n                                            </th>\r\n                                            <th style=\"width: 1%; text-align: right;\">\r\n                                                Refund\r\n                                            </th>\r\n                                            <th style='");
+            literal.SetStaticString(1, "'>\r\n                                                Tax Amount\r\n                                            </th>\r\n                                            <th style=\"width: 1%; text-align: center;\">\r\n                                                Scheme\r\n                                            </th>\r\n                                            <th style=\"width: 1%; text-align: center;\">\r\n                                                Package\r\n                                            </th>\r\n                                        </tr>\r\n                                    </thead>\r\n                            ");
+            literal.DataBinding += new EventHandler(BindPharmacyBillHeader);
+            IParserAccessor parser = container;
+            parser.AddParsedSubObject(literal);
+        }
+
+        private DataBoundLiteralControl __BuildControl__control147()
+        {
+            // Static and bound strings alternate: serial, date and service each fill a cell, and
+            // the quantity is written into the right-aligned cell that static string 3 opens.
+            DataBoundLiteralControl literal = new DataBoundLiteralControl(5, 4);
+            literal.TemplateControl = this;
+            literal.SetStaticString(0, "\r\n                                <body>\r\n                                    <tr>\r\n                                        <td style=\"width: 1%;\">\r\n                                            ");
+            literal.SetStaticString(1, "\r\n                                        </td>\r\n                                        <td style=\"width: 1%;\">\r\n                                            ");
+            literal.SetStaticString(2, "\r\n                                        </td>\r\n                                        <td style=\"width: 1%;\">\r\n                                            ");
+            literal.SetStaticString(3, "\r\n                                        </td>\r\n                                        <td style=\"width: 1%; text-align: right;\">\r\n                                            ");
+            literal.SetStaticString(4, "\r\n                                            ");
+            literal.DataBinding += new EventHandler(BindServiceRowStart);
+            return literal;
+        }
+
+        public void BindServiceRowStart(object sender, EventArgs e)
+        {
+            DataBoundLiteralControl literal = (DataBoundLiteralControl)sender;
+            RepeaterItem item = (RepeaterItem)literal.BindingContainer;
+            literal.SetDataBoundString(0, ToText(checked(item.ItemIndex + 1)));
+            literal.SetDataBoundString(1, HttpUtility.HtmlEncode(ToText(Field(item, "BMD_DATE"))));
+            literal.SetDataBoundString(2, HttpUtility.HtmlEncode(ToText(Field(item, "PDC_DESC"))));
+            literal.SetDataBoundString(3, ToText(Field(item, "PDN_QTY")));
+        }
+
+        // The row's labels and hidden inputs reuse the general bill's binding handlers where
+        // they read the same column.
+        private HtmlInputHidden __BuildControl__control148()
+        {
+            return CreateBoundHidden("hdfQty", __DataBinding__control194);
+        }
+
+        private Label __BuildControl__control149()
+        {
+            return CreateBoundLabel("lblRate", __DataBinding__control195);
+        }
+
+        private Label __BuildControl__control150()
+        {
+            return CreateBoundLabel("lblDiscount", __DataBinding__control197);
+        }
+
+        private Label __BuildControl__control151()
+        {
+            return CreateBoundLabel("lblAmount", __DataBinding__control202);
+        }
+
+        private HtmlInputHidden __BuildControl__control152()
+        {
+            return CreateBoundHidden("hdfRate", __DataBinding__control196);
+        }
+
+        private HtmlInputHidden __BuildControl__control153()
+        {
+            return CreateBoundHidden("hdfdiscAmt", __DataBinding__control198);
+        }
+
+        private HtmlInputHidden __BuildControl__control154()
+        {
+            return CreateBoundHidden("hdfAmount", __DataBinding__control203);
+        }
+
+        private HtmlInputHidden __BuildControl__control155()
+        {
+            return CreateBoundHidden("hdfCopay", __DataBinding__control199);
+        }
+
+        private Label __BuildControl__control156()
+        {
+            return CreateBoundLabel("lblCopay", BindServiceCopayLabel);
+        }
+
+        public void BindServiceCopayLabel(object sender, EventArgs e)
+        {
+            Label label = (Label)sender;
+            label.Text = ToText(Field((RepeaterItem)label.BindingContainer, "RPN_COPAYMENT"));
+        }
+
+        private Label __BuildControl__control157()
+        {
+            return CreateBoundLabel("lblRefund", __DataBinding__control201);
+        }
+
+        private DataBoundLiteralControl __BuildControl__control158()
+        {
+            // Closes the refund cell and opens the tax cell; the bound slot is the cell's style,
+            // set by the same tax test as the header.
+            DataBoundLiteralControl literal = new DataBoundLiteralControl(2, 1);
+            literal.TemplateControl = this;
+            literal.SetStaticString(0, "\r\n                                        </td>\r\n                                        <td style='");
+            literal.SetStaticString(1, "'>\r\n                                            ");
+            literal.DataBinding += new EventHandler(__DataBind__control204);
+            return literal;
+        }
+
+        private Label __BuildControl__control159()
+        {
+            return CreateBoundLabel("lblTax", BindGeneralBillTaxLabel);
+        }
+
+        private HtmlInputHidden __BuildControl__control160()
+        {
+            return BuildTottaxHidden();
+        }
+
+        private HtmlInputCheckBox __BuildControl__control161()
+        {
+            HtmlInputCheckBox checkBox = new HtmlInputCheckBox();
+            checkBox.TemplateControl = this;
+            checkBox.Attributes["type"] = "checkbox";
+            checkBox.ID = "chkScheme";
+            checkBox.DataBinding += new EventHandler(__DataBinding__control161);
+            return checkBox;
         }
 
         /// <summary>
@@ -173,13 +302,13 @@ namespace ASP
             // The footer's opening and closing markup comes from page resources at the given
             // offset and length. These pairs must match the compiled resource, so editing the
             // markup means regenerating them.
-            parser.AddParsedSubObject(CreateResourceBasedLiteralControl(68034, 761, true));
+            parser.AddParsedSubObject(CreateResourceBasedLiteralControl(0, 482, true));
             parser.AddParsedSubObject(BuildTotalCaptionCell());
             parser.AddParsedSubObject(new LiteralControl("\r\n                                    <td style=\"width: 1%;\">\r\n                                    </td>\r\n                                    "));
             parser.AddParsedSubObject(BuildBalanceCell());
             parser.AddParsedSubObject(new LiteralControl("\r\n                                    <td style=\"width: 1%;\">\r\n                                    </td>\r\n                                    <td style=\"width: 1%;\">\r\n                                    </td>\r\n                                    "));
             parser.AddParsedSubObject(BuildTotalTaxCell());
-            parser.AddParsedSubObject(CreateResourceBasedLiteralControl(68795, 319, true));
+            parser.AddParsedSubObject(CreateResourceBasedLiteralControl(482, 312, true));
         }
 
         private Repeater __BuildControlrptService()
@@ -201,7 +330,7 @@ namespace ASP
         private void __BuildControl__control169(Control container)
         {
             IParserAccessor parser = container;
-            parser.AddParsedSubObject(CreateResourceBasedLiteralControl(69114, 1567, true));
+            parser.AddParsedSubObject(CreateResourceBasedLiteralControl(794, 1537, true));
         }
 
         private DataBoundLiteralControl BuildReceiptDateLiteral()

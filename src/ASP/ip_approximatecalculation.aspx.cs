@@ -73,6 +73,15 @@ namespace ASP
             return label;
         }
 
+        private Label CreateBoundLabel(string id, EventHandler binding)
+        {
+            Label label = CreateAmountLabel(id);
+            label.TemplateControl = this;
+            label.CssClass = "lblDecimal";
+            label.DataBinding += binding;
+            return label;
+        }
+
         #endregion
 
         #region General Bill
@@ -156,12 +165,12 @@ namespace ASP
         private void BuildGeneralBillFooter(Control container)
         {
             IParserAccessor parser = container;
-            parser.AddParsedSubObject(CreateResourceBasedLiteralControl(70988, 657, true));
-            parser.AddParsedSubObject(BuildTotalCaptionCell());
+            parser.AddParsedSubObject(CreateResourceBasedLiteralControl(2553, 584, true));
+            parser.AddParsedSubObject(BuildGeneralBillTotalCaptionCell());
             // The two empty cells line up with the refund and amount columns of the item rows, so
             // the footer keeps the same column count.
             parser.AddParsedSubObject(new LiteralControl("\r\n                                    <td style=\"width: 1%;\">\r\n                                    </td>\r\n                                    <td style=\"width: 1%;\">\r\n                                    </td>\r\n                                    "));
-            parser.AddParsedSubObject(BuildBalanceCell());
+            parser.AddParsedSubObject(BuildGeneralBillBalanceCell());
             parser.AddParsedSubObject(new LiteralControl(CellIndent));
             // The footer tax cell is hidden by the same switch as the tax cells in the rows, so
             // the columns stay aligned.
@@ -169,7 +178,7 @@ namespace ASP
             parser.AddParsedSubObject(new LiteralControl("\r\n                                </tr>\r\n                                </table>\r\n                            "));
         }
 
-        private HtmlTableCell BuildTotalCaptionCell()
+        private HtmlTableCell BuildGeneralBillTotalCaptionCell()
         {
             HtmlTableCell cell = new HtmlTableCell("td");
             cell.TemplateControl = this;
@@ -181,7 +190,7 @@ namespace ASP
             return cell;
         }
 
-        private HtmlTableCell BuildBalanceCell()
+        private HtmlTableCell BuildGeneralBillBalanceCell()
         {
             HtmlTableCell cell = new HtmlTableCell("td");
             cell.TemplateControl = this;

@@ -4,6 +4,51 @@ namespace ASP {
     public partial class ip_approximatecalculation_aspx : global::IP_ApproximateCalculation {
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        public ip_approximatecalculation_aspx() {
+            this.AppRelativeVirtualPath = "~/IP_ApproximateCalculation.aspx";
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        protected override void FrameworkInitialize() {
+            base.FrameworkInitialize();
+            // The resource pointer is set before the tree is built, so the footers' resource
+            // based literals can read the page's string resource.
+            this.SetStringResourcePointer(this.ReadStringResource(), 0);
+            this.@__BuildControlTree(this);
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private void @__BuildControlTree(ip_approximatecalculation_aspx @__ctrl) {
+            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
+            __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n<!DOCTYPE html>\r\n<html>\r\n<head>\r\n    <title>IP Approximate Calculation</title>\r\n</head>\r\n<body>\r\n    "));
+            __parser.AddParsedSubObject(this.@__BuildControlform1());
+            __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n</body>\r\n</html>\r\n"));
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        private System.Web.UI.HtmlControls.HtmlForm @__BuildControlform1() {
+            System.Web.UI.HtmlControls.HtmlForm @__ctrl;
+            @__ctrl = new System.Web.UI.HtmlControls.HtmlForm();
+            @__ctrl.ID = "form1";
+            System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
+            __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        "));
+            // The settings inputs have no data binding; Page_Load fills them through these fields.
+            this.hidTaxEnabled = this.CreateBoundHidden("hidTaxEnabled", null);
+            __parser.AddParsedSubObject(this.hidTaxEnabled);
+            __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        "));
+            this.hiddecimalcount = this.CreateBoundHidden("hiddecimalcount", null);
+            __parser.AddParsedSubObject(this.hiddecimalcount);
+            __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        "));
+            __parser.AddParsedSubObject(this.@__BuildControlrptService());
+            __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        "));
+            __parser.AddParsedSubObject(this.@__BuildControlrptAdvance());
+            __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        "));
+            __parser.AddParsedSubObject(this.BuildRptGeneralBill());
+            __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    "));
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private System.Web.UI.HtmlControls.HtmlTableCell __BuildControl__control182() {
             System.Web.UI.HtmlControls.HtmlTableCell @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlTableCell("td");
@@ -133,9 +178,9 @@ namespace ASP {
             System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
 
             // The footer's leading markup comes from the compiled page's resource block at offset
-            // 70681 with length 307. Its text is not in this file, so the columns it emits before
-            // the net cash cell cannot be read from here.
-            __parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(70681, 307, true));
+            // 2331 with length 222 (ip_approximatecalculation_aspx.strings.txt): it opens the row
+            // and writes the Total caption cell under the Date column.
+            __parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(2331, 222, true));
 
             System.Web.UI.HtmlControls.HtmlTableCell __ctrl1;
             __ctrl1 = __BuildControl__control182();
@@ -214,7 +259,7 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private void __BuildControl__control190(System.Web.UI.Control __ctrl) {
+        private void BuildGeneralBillHeader(System.Web.UI.Control __ctrl) {
             System.Web.UI.DataBoundLiteralControl __ctrl1;
             __ctrl1 = __BuildControl__control191();
             System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
@@ -222,7 +267,7 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.DataBoundLiteralControl __BuildControl__control193() {
+        private System.Web.UI.DataBoundLiteralControl BuildGeneralBillRowStart() {
             System.Web.UI.DataBoundLiteralControl @__ctrl;
             // Six static strings interleave with five bound values, written in the order static 0,
             // bound 0, static 1, and so on through static 5. The bound values fill the serial,
@@ -261,7 +306,7 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.HtmlControls.HtmlInputHidden __BuildControl__control194() {
+        private System.Web.UI.HtmlControls.HtmlInputHidden BuildGeneralBillHidden1() {
             System.Web.UI.HtmlControls.HtmlInputHidden @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             @__ctrl.TemplateControl = this;
@@ -287,7 +332,7 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.WebControls.Label __BuildControl__control195() {
+        private System.Web.UI.WebControls.Label BuildGeneralBillLabel1() {
             System.Web.UI.WebControls.Label @__ctrl;
             @__ctrl = new System.Web.UI.WebControls.Label();
             @__ctrl.TemplateControl = this;
@@ -311,7 +356,7 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.HtmlControls.HtmlInputHidden __BuildControl__control196() {
+        private System.Web.UI.HtmlControls.HtmlInputHidden BuildGeneralBillHidden2() {
             System.Web.UI.HtmlControls.HtmlInputHidden @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             @__ctrl.TemplateControl = this;
@@ -331,7 +376,7 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.WebControls.Label __BuildControl__control197() {
+        private System.Web.UI.WebControls.Label BuildGeneralBillLabel2() {
             System.Web.UI.WebControls.Label @__ctrl;
             @__ctrl = new System.Web.UI.WebControls.Label();
             @__ctrl.TemplateControl = this;
@@ -353,7 +398,7 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.HtmlControls.HtmlInputHidden __BuildControl__control198() {
+        private System.Web.UI.HtmlControls.HtmlInputHidden BuildGeneralBillHidden3() {
             System.Web.UI.HtmlControls.HtmlInputHidden @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             @__ctrl.TemplateControl = this;
@@ -373,7 +418,7 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.HtmlControls.HtmlInputHidden __BuildControl__control199() {
+        private System.Web.UI.HtmlControls.HtmlInputHidden BuildGeneralBillHidden4() {
             System.Web.UI.HtmlControls.HtmlInputHidden @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             @__ctrl.TemplateControl = this;
@@ -395,7 +440,7 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.HtmlControls.HtmlInputHidden __BuildControl__control200() {
+        private System.Web.UI.HtmlControls.HtmlInputHidden BuildGeneralBillHidden5() {
             System.Web.UI.HtmlControls.HtmlInputHidden @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             @__ctrl.TemplateControl = this;
@@ -415,7 +460,7 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.WebControls.Label __BuildControl__control201() {
+        private System.Web.UI.WebControls.Label BuildGeneralBillLabel3() {
             System.Web.UI.WebControls.Label @__ctrl;
             @__ctrl = new System.Web.UI.WebControls.Label();
             @__ctrl.TemplateControl = this;
@@ -437,7 +482,7 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.WebControls.Label __BuildControl__control202() {
+        private System.Web.UI.WebControls.Label BuildGeneralBillLabel4() {
             System.Web.UI.WebControls.Label @__ctrl;
             @__ctrl = new System.Web.UI.WebControls.Label();
             @__ctrl.TemplateControl = this;
@@ -461,7 +506,7 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.HtmlControls.HtmlInputHidden __BuildControl__control203() {
+        private System.Web.UI.HtmlControls.HtmlInputHidden BuildGeneralBillHidden6() {
             System.Web.UI.HtmlControls.HtmlInputHidden @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             @__ctrl.TemplateControl = this;
@@ -481,7 +526,7 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.DataBoundLiteralControl __BuildControl__control204() {
+        private System.Web.UI.DataBoundLiteralControl BuildGeneralBillTaxCellStart() {
             System.Web.UI.DataBoundLiteralControl @__ctrl;
             @__ctrl = new System.Web.UI.DataBoundLiteralControl(2, 1);
             @__ctrl.TemplateControl = this;
@@ -506,7 +551,7 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.WebControls.Label __BuildControl__control205() {
+        private System.Web.UI.WebControls.Label BuildGeneralBillTaxLabel() {
             System.Web.UI.WebControls.Label @__ctrl;
             @__ctrl = new System.Web.UI.WebControls.Label();
             @__ctrl.TemplateControl = this;
@@ -516,7 +561,7 @@ namespace ASP {
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("Style", "width: 93%;\r\n                                            text-align: right;");
             // The tax label is wired to __DataBinding__control205, so that handler must exist on
             // this class for binding to compile.
-            @__ctrl.DataBinding += new System.EventHandler(this.__DataBinding__control205);
+            @__ctrl.DataBinding += new System.EventHandler(this.BindGeneralBillTaxLabel);
 
             return @__ctrl;
         }
