@@ -8,13 +8,18 @@ cd "$here"
 dotnet build src/IP_ApproximateCalculation.csproj -nologo -v quiet
 dotnet build tests/IP_ApproximateCalculation.Tests.csproj -nologo -v quiet
 
+# A copy of the application with tax disabled and three decimals, served under /notax/.
+copy=$(mktemp -d)
+cp -r src/bin src/App_Data src/web.config "$copy"
+sed -i 's/key="TaxEnabled" value="Y"/key="TaxEnabled" value="N"/; s/key="DecimalCount" value="2"/key="DecimalCount" value="3"/' "$copy/web.config"
+
 port=$(python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')
-setsid ./serve.sh "$port" "/:$here/src" &
+setsid ./serve.sh "$port" "/:$here/src,/notax:$copy" &
 server=$!
-trap 'kill -- -$server 2>/dev/null || true; wait $server 2>/dev/null || true' EXIT
+trap 'kill -- -$server 2>/dev/null || true; wait $server 2>/dev/null || true; rm -rf "$copy"' EXIT
 url="http://127.0.0.1:$port/"
 for _ in $(seq 1 120); do
-    curl -s -o /dev/null "${url}IP_ApproximateCalculation.aspx" && break
+    curl -sf -o /dev/null "${url}IP_ApproximateCalculation.aspx" && curl -sf -o /dev/null "${url}notax/IP_ApproximateCalculation.aspx" && break
     sleep 1
 done
 
