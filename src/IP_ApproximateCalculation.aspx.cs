@@ -17,6 +17,7 @@ public partial class IP_ApproximateCalculation : System.Web.UI.Page
     protected Repeater rptService;
     protected Repeater rptAdvance;
     protected Repeater rptGeneralBill;
+    protected Repeater rptPharmacyBill;
 
     protected void Page_Load(object sender, EventArgs e)
     {
@@ -36,6 +37,7 @@ public partial class IP_ApproximateCalculation : System.Web.UI.Page
         SetFooterTotal(rptAdvance, "lblnetcard", Sum(advances, "ARN_CARD"));
         SetFooterTotal(rptAdvance, "lblnetItem", Sum(advances, "Balance"));
         BindBill(rptGeneralBill, data.Tables["GeneralBill"], ipNo);
+        BindBill(rptPharmacyBill, data.Tables["PharmacyBill"], ipNo);
     }
 
     /// <summary>

@@ -61,9 +61,31 @@ public class PageTests
         Assert.Equal(new[] { "", "", "", "", "", "Total", "", "", "1250.00", "67.50" }, Texts(rows[3]));
     }
 
+    [Fact]
+    public void PharmacyBillsShowTheAdmissionRowsAndTotals()
+    {
+        List<List<Cell>> rows = ServedPage.Table(ServedPage.Get(ServedPage.FirstAdmission), "tblPharmacyBill");
+
+        Assert.Equal(4, rows.Count);
+        AssertLinedUp(rows);
+        Assert.Equal(new[] { "1", "PB701", "8/2/2026 12:00:00 AM", "Dr. Meera Nair", "0.00", "1245.50", "59.31" }, Texts(rows[1]));
+        Assert.Equal(new[] { "2", "PB702", "8/4/2026 12:00:00 AM", "Dr. Arun Kumar", "85.25", "640.75", "26.45" }, Texts(rows[2]));
+        Assert.Equal(new[] { "", "", "", "Total", "", "1886.25", "85.76" }, Texts(rows[3]));
+    }
+
+    [Fact]
+    public void PharmacyRefundAndAmountFollowTheDecimalCount()
+    {
+        List<List<Cell>> rows = ServedPage.Table(ServedPage.Get(ServedPage.FirstAdmission, "notax/"), "tblPharmacyBill");
+
+        Assert.Equal(new[] { "85.250", "640.750" }, new[] { rows[2][4].Text, rows[2][5].Text });
+        Assert.Equal("1886.250", rows[3][5].Text);
+    }
+
     [Theory]
     [InlineData("tblService", 9)]
     [InlineData("tblGeneralBill", 9)]
+    [InlineData("tblPharmacyBill", 6)]
     [InlineData("tblAdvance", -1)]
     public void TaxColumnIsHiddenInEveryRowOnlyWhenTaxIsDisabled(string table, int taxColumn)
     {
@@ -92,6 +114,7 @@ public class PageTests
         Assert.Equal(3, ServedPage.Table(html, "tblService").Count);
         Assert.Equal(3, ServedPage.Table(html, "tblAdvance").Count);
         Assert.Null(ServedPage.Table(html, "tblGeneralBill"));
+        Assert.Null(ServedPage.Table(html, "tblPharmacyBill"));
     }
 
     [Theory]

@@ -230,6 +230,62 @@ namespace ASP
 
         #region Pharmacy Bill
 
+        /// <summary>
+        /// Starts hidden, like the general bill list; it is shown when the admission has pharmacy
+        /// bills.
+        /// </summary>
+        private Repeater BuildRptPharmacyBill()
+        {
+            Repeater repeater = new Repeater();
+            rptPharmacyBill = repeater;
+            repeater.HeaderTemplate = new CompiledTemplateBuilder(BuildPharmacyBillHeader);
+            repeater.ItemTemplate = new CompiledTemplateBuilder(BuildPharmacyBillItem);
+            repeater.FooterTemplate = new CompiledTemplateBuilder(BuildPharmacyBillFooter);
+            repeater.ID = "rptPharmacyBill";
+            repeater.Visible = false;
+            return repeater;
+        }
+
+        private void BuildPharmacyBillItem(Control container)
+        {
+            // The row start leaves the refund cell open; the net amount cell follows, then the
+            // general bill's tax cell, so the tax column hides with the same setting.
+            IParserAccessor parser = container;
+            parser.AddParsedSubObject(BuildPharmacyBillRowStart());
+            parser.AddParsedSubObject(BuildRefundAmountLabel());
+            parser.AddParsedSubObject(new LiteralControl(ItemIndent));
+            parser.AddParsedSubObject(BuildReturnAmountHidden());
+            parser.AddParsedSubObject(new LiteralControl(ItemCellBreak));
+            parser.AddParsedSubObject(BuildPharmacyNetLabel());
+            parser.AddParsedSubObject(new LiteralControl(ItemIndent));
+            parser.AddParsedSubObject(BuildPharmacyBillAmountHidden());
+            parser.AddParsedSubObject(new LiteralControl(ItemIndent));
+            parser.AddParsedSubObject(BuildDiscountAmountHidden());
+            parser.AddParsedSubObject(new LiteralControl(ItemIndent));
+            parser.AddParsedSubObject(BuildCopayHidden());
+            parser.AddParsedSubObject(new LiteralControl(ItemIndent));
+            parser.AddParsedSubObject(BuildGrossAmountHidden());
+            parser.AddParsedSubObject(new LiteralControl(ItemIndent));
+            parser.AddParsedSubObject(BuildCessHidden());
+            parser.AddParsedSubObject(BuildGeneralBillTaxCellStart());
+            parser.AddParsedSubObject(BuildGeneralBillTaxLabel());
+            parser.AddParsedSubObject(new LiteralControl("\r\n                                    </td>\r\n                                </tr>\r\n                                </body>\r\n                            "));
+        }
+
+        private void BuildPharmacyBillFooter(Control container)
+        {
+            // Empty cells under Sl#, Bill# and Date, the caption under Doctor, an empty cell under
+            // Refund, the total under Amount and the tax total under Tax.
+            IParserAccessor parser = container;
+            parser.AddParsedSubObject(new LiteralControl("\r\n                                <tr>\r\n                                    <td style=\"width: 1%;\">\r\n                                    </td>\r\n                                    <td style=\"width: 1%;\">\r\n                                    </td>\r\n                                    <td style=\"width: 1%;\">\r\n                                    </td>\r\n                                    "));
+            parser.AddParsedSubObject(BuildGeneralBillTotalCaptionCell());
+            parser.AddParsedSubObject(new LiteralControl("\r\n                                    <td style=\"width: 1%;\">\r\n                                    </td>\r\n                                    "));
+            parser.AddParsedSubObject(BuildGeneralBillBalanceCell());
+            parser.AddParsedSubObject(new LiteralControl(CellIndent));
+            parser.AddParsedSubObject(BuildTaxCell());
+            parser.AddParsedSubObject(new LiteralControl("\r\n                                </tr>\r\n                                </table>\r\n                            "));
+        }
+
         private void BuildPharmacyBillHeader(Control container)
         {
             IParserAccessor parser = container;

@@ -44,6 +44,8 @@ namespace ASP {
             __parser.AddParsedSubObject(this.@__BuildControlrptAdvance());
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        "));
             __parser.AddParsedSubObject(this.BuildRptGeneralBill());
+            __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        "));
+            __parser.AddParsedSubObject(this.BuildRptPharmacyBill());
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n    "));
             return @__ctrl;
         }
