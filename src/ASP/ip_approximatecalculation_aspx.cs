@@ -561,8 +561,7 @@ namespace ASP {
             @__ctrl.ID = "lblBilTax";
             @__ctrl.CssClass = "lblDecimal";
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("Style", "width: 93%;\r\n                                            text-align: right;");
-            // The tax label is wired to __DataBinding__control205, so that handler must exist on
-            // this class for binding to compile.
+            // The tax label is bound by BindGeneralBillTaxLabel (Tottax minus Rettax).
             @__ctrl.DataBinding += new System.EventHandler(this.BindGeneralBillTaxLabel);
 
             return @__ctrl;
