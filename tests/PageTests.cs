@@ -44,7 +44,8 @@ public class PageTests
 
         Assert.Equal(4, rows.Count);
         AssertLinedUp(rows);
-        Assert.Equal(new[] { "01/08/2026 10:30:00 AM", "5000.00", "0.00", "0.00", "5000.00", "Admission advance" }, Texts(rows[1]));
+        Assert.Equal(new[] { "01/08/2026 10:30:00 AM", "5000.00", "0.00", "0.00", "5000.00", "Admission advance & deposit" }, Texts(rows[1]));
+        Assert.Contains("Admission advance &amp; deposit", rows[1][5].Html);
         Assert.Equal(new[] { "03/08/2026 02:05:00 PM", "0.00", "2000.00", "1500.00", "8500.00", "" }, Texts(rows[2]));
         Assert.Equal(new[] { "Total", "5000.00", "2000.00", "1500.00", "13500.00", "" }, Texts(rows[3]));
     }
@@ -56,7 +57,8 @@ public class PageTests
 
         Assert.Equal(4, rows.Count);
         AssertLinedUp(rows);
-        Assert.Equal(new[] { "1", "GB501", "8/2/2026 12:00:00 AM", "Blood Test - CBC", "1", "350.00", "0.00", "0.00", "350.00", "17.50" }, Texts(rows[1]));
+        Assert.Equal(new[] { "1", "GB501", "8/2/2026 12:00:00 AM", "Blood Test - CBC & ESR", "1", "350.00", "0.00", "0.00", "350.00", "17.50" }, Texts(rows[1]));
+        Assert.Contains("Blood Test - CBC &amp; ESR", rows[1][3].Html);
         Assert.Equal(new[] { "2", "GB502", "8/4/2026 12:00:00 AM", "Ultrasound Abdomen", "1", "1200.00", "100.00", "200.00", "900.00", "50.00" }, Texts(rows[2]));
         Assert.Equal(new[] { "", "", "", "", "", "Total", "", "", "1250.00", "67.50" }, Texts(rows[3]));
     }

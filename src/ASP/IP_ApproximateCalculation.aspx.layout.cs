@@ -526,9 +526,9 @@ namespace ASP
         {
             DataBoundLiteralControl literal = (DataBoundLiteralControl)sender;
             RepeaterItem item = (RepeaterItem)literal.BindingContainer;
-            // A DBNull or null description renders as an empty cell. The text is not HTML-encoded,
-            // so it goes into the markup as stored.
-            literal.SetDataBoundString(0, Convert.ToString(DataBinder.Eval(item.DataItem, "[ARC_DESCRIPTION]"), CultureInfo.CurrentCulture));
+            // A DBNull or null description renders as an empty cell. The text is HTML-encoded, so
+            // markup characters in a stored description show as text.
+            literal.SetDataBoundString(0, HttpUtility.HtmlEncode(Convert.ToString(DataBinder.Eval(item.DataItem, "[ARC_DESCRIPTION]"), CultureInfo.CurrentCulture)));
         }
 
         /// <summary>

@@ -301,7 +301,7 @@ namespace ASP {
             // The date is written with the server's current culture and its default format, with
             // no explicit format string, so its text can differ between servers.
             target.SetDataBoundString(2, System.Convert.ToString(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateIndexGet(Container.DataItem, new object[] { "BMD_DATE" }, null), System.Globalization.CultureInfo.CurrentCulture));
-            target.SetDataBoundString(3, System.Convert.ToString(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateIndexGet(Container.DataItem, new object[] { "PDC_DESC" }, null), System.Globalization.CultureInfo.CurrentCulture));
+            target.SetDataBoundString(3, System.Web.HttpUtility.HtmlEncode(System.Convert.ToString(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateIndexGet(Container.DataItem, new object[] { "PDC_DESC" }, null), System.Globalization.CultureInfo.CurrentCulture)));
             // Quantity is shown here as text and also stored in hdfQty from the same column, so
             // the hidden value and the visible cell always come from one source value.
             target.SetDataBoundString(4, System.Convert.ToString(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateIndexGet(Container.DataItem, new object[] { "PDN_QTY" }, null), System.Globalization.CultureInfo.CurrentCulture));
