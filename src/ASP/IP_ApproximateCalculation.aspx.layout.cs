@@ -158,11 +158,6 @@ namespace ASP
             return CreateBoundLabel("lblTax", BindGeneralBillTaxLabel);
         }
 
-        private HtmlInputHidden __BuildControl__control160()
-        {
-            return BuildTottaxHidden();
-        }
-
         private HtmlInputCheckBox __BuildControl__control161()
         {
             HtmlInputCheckBox checkBox = new HtmlInputCheckBox();
@@ -204,7 +199,7 @@ namespace ASP
             parser.AddParsedSubObject(__BuildControl__control158());
             parser.AddParsedSubObject(__BuildControl__control159());
             parser.AddParsedSubObject(new LiteralControl("\r\n                                            "));
-            parser.AddParsedSubObject(__BuildControl__control160());
+            parser.AddParsedSubObject(BuildTottaxHidden());
             parser.AddParsedSubObject(new LiteralControl("\r\n                                        </td>\r\n                                        <td style=\"width: 1%; text-align: center;\">\r\n                                            "));
             parser.AddParsedSubObject(__BuildControl__control161());
             parser.AddParsedSubObject(new LiteralControl("\r\n                                        </td>\r\n                                        <td style=\"width: 1%; text-align: center\">\r\n                                            "));
