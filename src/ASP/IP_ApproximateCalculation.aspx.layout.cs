@@ -9,7 +9,7 @@ namespace ASP
 {
     public partial class ip_approximatecalculation_aspx : global::IP_ApproximateCalculation
     {
-        public void __DataBinding__control161(object sender, EventArgs e)
+        public void BindSchemeCheckBox(object sender, EventArgs e)
         {
             HtmlInputCheckBox checkBox = (HtmlInputCheckBox)sender;
             // BindingContainer is the RepeaterItem for the row. The cast assumes this control sits
@@ -87,42 +87,42 @@ namespace ASP
         // they read the same column.
         private HtmlInputHidden __BuildControl__control148()
         {
-            return CreateBoundHidden("hdfQty", __DataBinding__control194);
+            return CreateBoundHidden("hdfQty", BindGeneralBillQtyHidden);
         }
 
         private Label __BuildControl__control149()
         {
-            return CreateBoundLabel("lblRate", __DataBinding__control195);
+            return CreateBoundLabel("lblRate", BindGeneralBillRateLabel);
         }
 
         private Label __BuildControl__control150()
         {
-            return CreateBoundLabel("lblDiscount", __DataBinding__control197);
+            return CreateBoundLabel("lblDiscount", BindGeneralBillDiscountLabel);
         }
 
         private Label __BuildControl__control151()
         {
-            return CreateBoundLabel("lblAmount", __DataBinding__control202);
+            return CreateBoundLabel("lblAmount", BindGeneralBillNetLabel);
         }
 
         private HtmlInputHidden __BuildControl__control152()
         {
-            return CreateBoundHidden("hdfRate", __DataBinding__control196);
+            return CreateBoundHidden("hdfRate", BindGeneralBillRateHidden);
         }
 
         private HtmlInputHidden __BuildControl__control153()
         {
-            return CreateBoundHidden("hdfdiscAmt", __DataBinding__control198);
+            return CreateBoundHidden("hdfdiscAmt", BindGeneralBillDiscountHidden);
         }
 
         private HtmlInputHidden __BuildControl__control154()
         {
-            return CreateBoundHidden("hdfAmount", __DataBinding__control203);
+            return CreateBoundHidden("hdfAmount", BindGeneralBillAmountHidden);
         }
 
         private HtmlInputHidden __BuildControl__control155()
         {
-            return CreateBoundHidden("hdfCopay", __DataBinding__control199);
+            return CreateBoundHidden("hdfCopay", BindGeneralBillCopayHidden);
         }
 
         private Label __BuildControl__control156()
@@ -138,7 +138,7 @@ namespace ASP
 
         private Label __BuildControl__control157()
         {
-            return CreateBoundLabel("lblRefund", __DataBinding__control201);
+            return CreateBoundLabel("lblRefund", BindGeneralBillRefundLabel);
         }
 
         private DataBoundLiteralControl __BuildControl__control158()
@@ -149,7 +149,7 @@ namespace ASP
             literal.TemplateControl = this;
             literal.SetStaticString(0, "\r\n                                        </td>\r\n                                        <td style='");
             literal.SetStaticString(1, "'>\r\n                                            ");
-            literal.DataBinding += new EventHandler(__DataBind__control204);
+            literal.DataBinding += new EventHandler(BindGeneralBillTaxCellStart);
             return literal;
         }
 
@@ -164,7 +164,7 @@ namespace ASP
             checkBox.TemplateControl = this;
             checkBox.Attributes["type"] = "checkbox";
             checkBox.ID = "chkScheme";
-            checkBox.DataBinding += new EventHandler(__DataBinding__control161);
+            checkBox.DataBinding += new EventHandler(BindSchemeCheckBox);
             return checkBox;
         }
 

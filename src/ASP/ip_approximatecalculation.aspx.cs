@@ -109,25 +109,25 @@ namespace ASP
             // literals between them close and open the table cells.
             IParserAccessor parser = container;
             parser.AddParsedSubObject(BuildGeneralBillRowStart());
-            parser.AddParsedSubObject(BuildGeneralBillHidden1());
+            parser.AddParsedSubObject(BuildGeneralBillQtyHidden());
             parser.AddParsedSubObject(new LiteralControl(ItemCellBreak));
-            parser.AddParsedSubObject(BuildGeneralBillLabel1());
+            parser.AddParsedSubObject(BuildGeneralBillRateLabel());
             parser.AddParsedSubObject(new LiteralControl(ItemIndent));
-            parser.AddParsedSubObject(BuildGeneralBillHidden2());
+            parser.AddParsedSubObject(BuildGeneralBillRateHidden());
             parser.AddParsedSubObject(new LiteralControl(ItemCellBreak));
-            parser.AddParsedSubObject(BuildGeneralBillLabel2());
+            parser.AddParsedSubObject(BuildGeneralBillDiscountLabel());
             parser.AddParsedSubObject(new LiteralControl(ItemIndent));
-            parser.AddParsedSubObject(BuildGeneralBillHidden3());
+            parser.AddParsedSubObject(BuildGeneralBillDiscountHidden());
             parser.AddParsedSubObject(new LiteralControl(ItemIndent));
-            parser.AddParsedSubObject(BuildGeneralBillHidden4());
+            parser.AddParsedSubObject(BuildGeneralBillCopayHidden());
             parser.AddParsedSubObject(new LiteralControl(ItemIndent));
-            parser.AddParsedSubObject(BuildGeneralBillHidden5());
+            parser.AddParsedSubObject(BuildGeneralBillRefundHidden());
             parser.AddParsedSubObject(new LiteralControl(ItemCellBreak));
-            parser.AddParsedSubObject(BuildGeneralBillLabel3());
+            parser.AddParsedSubObject(BuildGeneralBillRefundLabel());
             parser.AddParsedSubObject(new LiteralControl(ItemCellBreak));
-            parser.AddParsedSubObject(BuildGeneralBillLabel4());
+            parser.AddParsedSubObject(BuildGeneralBillNetLabel());
             parser.AddParsedSubObject(new LiteralControl(ItemIndent));
-            parser.AddParsedSubObject(BuildGeneralBillHidden6());
+            parser.AddParsedSubObject(BuildGeneralBillAmountHidden());
             // The tax cell is opened by a separate builder so that its style can depend on the tax
             // setting, and this literal must not open a cell of its own.
             parser.AddParsedSubObject(BuildGeneralBillTaxCellStart());

@@ -237,16 +237,16 @@ namespace ASP {
             @__ctrl = new System.Web.UI.DataBoundLiteralControl(2, 1);
             @__ctrl.TemplateControl = this;
             // The string ends inside an open style attribute, and the next static string starts by
-            // closing it. The bound value from __DataBind__control191 becomes that attribute's
+            // closing it. The bound value from BindGeneralBillHeader becomes that attribute's
             // content, so it must contain no single quote.
             @__ctrl.SetStaticString(0, "\r\n                                <table id=\"tblGeneralBill\" style=\"margin-top: 1px; width: 100%;\" border=\"0\" class=\"CommonTable\"\r\n                                    cellspacing=\"0\" cellpadding=\"5\">\r\n                                    <thead>\r\n                                        <tr>\r\n                                            <th width=\"1%\">\r\n                                                Sl#\r\n                                            </th>\r\n                                            <th width=\"1%\">\r\n                                                Bill#\r\n                                            </th>\r\n                                            <th width=\"10%\">\r\n                                                Date\r\n                                            </th>\r\n                                            <th width=\"15%\">\r\n                                                Description\r\n                                            </th>\r\n                                            <th style=\"width: 10%; text-align: right;\">\r\n                                                Qty\r\n                                            </th>\r\n                                            <th style=\"width: 10%; text-align: right;\">\r\n                                                Rate\r\n                                            </th>\r\n                                            <th style=\"width: 10%; text-align: right;\">\r\n                                                Discount\r\n                                            </th>\r\n                                            <th style=\"width: 10%; text-align: right;\">\r\n                                                Refund Amount\r\n                                            </th>\r\n                                            <th style=\"width: 1%; text-align: right;\">\r\n                                                Net Amount\r\n                                            </th>\r\n                                            <th style='");
             @__ctrl.SetStaticString(1, "'>\r\n                                                Tax Amount\r\n                                            </th>\r\n                                        </tr>\r\n                                    </thead>\r\n                            ");
-            @__ctrl.DataBinding += new System.EventHandler(this.__DataBind__control191);
+            @__ctrl.DataBinding += new System.EventHandler(this.BindGeneralBillHeader);
 
             return @__ctrl;
         }
         
-        public void __DataBind__control191(object sender, System.EventArgs e) {
+        public void BindGeneralBillHeader(object sender, System.EventArgs e) {
             System.Web.UI.DataBoundLiteralControl target;
             target = ((System.Web.UI.DataBoundLiteralControl)(sender));
             System.Web.UI.WebControls.RepeaterItem Container;
@@ -282,12 +282,12 @@ namespace ASP {
             @__ctrl.SetStaticString(3, "\r\n                                    </td>\r\n                                    <td style=\"width: 1%;\">\r\n                                        ");
             @__ctrl.SetStaticString(4, "\r\n                                    </td>\r\n                                    <td style=\"width: 1%; text-align: right;\">\r\n                                        ");
             @__ctrl.SetStaticString(5, "\r\n                                        ");
-            @__ctrl.DataBinding += new System.EventHandler(this.__DataBind__control193);
+            @__ctrl.DataBinding += new System.EventHandler(this.BindGeneralBillRowStart);
 
             return @__ctrl;
         }
         
-        public void __DataBind__control193(object sender, System.EventArgs e) {
+        public void BindGeneralBillRowStart(object sender, System.EventArgs e) {
             System.Web.UI.DataBoundLiteralControl target;
             target = ((System.Web.UI.DataBoundLiteralControl)(sender));
             System.Web.UI.WebControls.RepeaterItem Container;
@@ -308,7 +308,7 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.HtmlControls.HtmlInputHidden BuildGeneralBillHidden1() {
+        private System.Web.UI.HtmlControls.HtmlInputHidden BuildGeneralBillQtyHidden() {
             System.Web.UI.HtmlControls.HtmlInputHidden @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             @__ctrl.TemplateControl = this;
@@ -317,12 +317,12 @@ namespace ASP {
             // The hidden field is filled during data binding, so it holds a value only after the
             // repeater is bound. After a postback, the posted value is restored from the form
             // rather than rebound.
-            @__ctrl.DataBinding += new System.EventHandler(this.__DataBinding__control194);
+            @__ctrl.DataBinding += new System.EventHandler(this.BindGeneralBillQtyHidden);
 
             return @__ctrl;
         }
         
-        public void __DataBinding__control194(object sender, System.EventArgs e) {
+        public void BindGeneralBillQtyHidden(object sender, System.EventArgs e) {
             System.Web.UI.HtmlControls.HtmlInputHidden target;
             target = ((System.Web.UI.HtmlControls.HtmlInputHidden)(sender));
             System.Web.UI.WebControls.RepeaterItem Container;
@@ -334,7 +334,7 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.WebControls.Label BuildGeneralBillLabel1() {
+        private System.Web.UI.WebControls.Label BuildGeneralBillRateLabel() {
             System.Web.UI.WebControls.Label @__ctrl;
             @__ctrl = new System.Web.UI.WebControls.Label();
             @__ctrl.TemplateControl = this;
@@ -344,12 +344,12 @@ namespace ASP {
             // not formatted here, any formatting must come from elsewhere.
             @__ctrl.CssClass = "lblDecimal";
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("Style", "width: 93%;\r\n                                            text-align: right;");
-            @__ctrl.DataBinding += new System.EventHandler(this.__DataBinding__control195);
+            @__ctrl.DataBinding += new System.EventHandler(this.BindGeneralBillRateLabel);
 
             return @__ctrl;
         }
         
-        public void __DataBinding__control195(object sender, System.EventArgs e) {
+        public void BindGeneralBillRateLabel(object sender, System.EventArgs e) {
             System.Web.UI.WebControls.Label target;
             target = ((System.Web.UI.WebControls.Label)(sender));
             System.Web.UI.WebControls.RepeaterItem Container;
@@ -358,18 +358,18 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.HtmlControls.HtmlInputHidden BuildGeneralBillHidden2() {
+        private System.Web.UI.HtmlControls.HtmlInputHidden BuildGeneralBillRateHidden() {
             System.Web.UI.HtmlControls.HtmlInputHidden @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             @__ctrl.TemplateControl = this;
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             @__ctrl.ID = "hdfRate";
-            @__ctrl.DataBinding += new System.EventHandler(this.__DataBinding__control196);
+            @__ctrl.DataBinding += new System.EventHandler(this.BindGeneralBillRateHidden);
 
             return @__ctrl;
         }
         
-        public void __DataBinding__control196(object sender, System.EventArgs e) {
+        public void BindGeneralBillRateHidden(object sender, System.EventArgs e) {
             System.Web.UI.HtmlControls.HtmlInputHidden target;
             target = ((System.Web.UI.HtmlControls.HtmlInputHidden)(sender));
             System.Web.UI.WebControls.RepeaterItem Container;
@@ -378,7 +378,7 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.WebControls.Label BuildGeneralBillLabel2() {
+        private System.Web.UI.WebControls.Label BuildGeneralBillDiscountLabel() {
             System.Web.UI.WebControls.Label @__ctrl;
             @__ctrl = new System.Web.UI.WebControls.Label();
             @__ctrl.TemplateControl = this;
@@ -386,12 +386,12 @@ namespace ASP {
             @__ctrl.ID = "lblBilDiscount";
             @__ctrl.CssClass = "lblDecimal";
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("Style", "width: 93%;\r\n                                            text-align: right;");
-            @__ctrl.DataBinding += new System.EventHandler(this.__DataBinding__control197);
+            @__ctrl.DataBinding += new System.EventHandler(this.BindGeneralBillDiscountLabel);
 
             return @__ctrl;
         }
         
-        public void __DataBinding__control197(object sender, System.EventArgs e) {
+        public void BindGeneralBillDiscountLabel(object sender, System.EventArgs e) {
             System.Web.UI.WebControls.Label target;
             target = ((System.Web.UI.WebControls.Label)(sender));
             System.Web.UI.WebControls.RepeaterItem Container;
@@ -400,18 +400,18 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.HtmlControls.HtmlInputHidden BuildGeneralBillHidden3() {
+        private System.Web.UI.HtmlControls.HtmlInputHidden BuildGeneralBillDiscountHidden() {
             System.Web.UI.HtmlControls.HtmlInputHidden @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             @__ctrl.TemplateControl = this;
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             @__ctrl.ID = "hdfdiscAmt";
-            @__ctrl.DataBinding += new System.EventHandler(this.__DataBinding__control198);
+            @__ctrl.DataBinding += new System.EventHandler(this.BindGeneralBillDiscountHidden);
 
             return @__ctrl;
         }
         
-        public void __DataBinding__control198(object sender, System.EventArgs e) {
+        public void BindGeneralBillDiscountHidden(object sender, System.EventArgs e) {
             System.Web.UI.HtmlControls.HtmlInputHidden target;
             target = ((System.Web.UI.HtmlControls.HtmlInputHidden)(sender));
             System.Web.UI.WebControls.RepeaterItem Container;
@@ -420,18 +420,18 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.HtmlControls.HtmlInputHidden BuildGeneralBillHidden4() {
+        private System.Web.UI.HtmlControls.HtmlInputHidden BuildGeneralBillCopayHidden() {
             System.Web.UI.HtmlControls.HtmlInputHidden @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             @__ctrl.TemplateControl = this;
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             @__ctrl.ID = "hdfCopay";
-            @__ctrl.DataBinding += new System.EventHandler(this.__DataBinding__control199);
+            @__ctrl.DataBinding += new System.EventHandler(this.BindGeneralBillCopayHidden);
 
             return @__ctrl;
         }
         
-        public void __DataBinding__control199(object sender, System.EventArgs e) {
+        public void BindGeneralBillCopayHidden(object sender, System.EventArgs e) {
             System.Web.UI.HtmlControls.HtmlInputHidden target;
             target = ((System.Web.UI.HtmlControls.HtmlInputHidden)(sender));
             System.Web.UI.WebControls.RepeaterItem Container;
@@ -442,18 +442,18 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.HtmlControls.HtmlInputHidden BuildGeneralBillHidden5() {
+        private System.Web.UI.HtmlControls.HtmlInputHidden BuildGeneralBillRefundHidden() {
             System.Web.UI.HtmlControls.HtmlInputHidden @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             @__ctrl.TemplateControl = this;
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             @__ctrl.ID = "hdfRefund";
-            @__ctrl.DataBinding += new System.EventHandler(this.__DataBinding__control200);
+            @__ctrl.DataBinding += new System.EventHandler(this.BindGeneralBillRefundHidden);
 
             return @__ctrl;
         }
         
-        public void __DataBinding__control200(object sender, System.EventArgs e) {
+        public void BindGeneralBillRefundHidden(object sender, System.EventArgs e) {
             System.Web.UI.HtmlControls.HtmlInputHidden target;
             target = ((System.Web.UI.HtmlControls.HtmlInputHidden)(sender));
             System.Web.UI.WebControls.RepeaterItem Container;
@@ -462,7 +462,7 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.WebControls.Label BuildGeneralBillLabel3() {
+        private System.Web.UI.WebControls.Label BuildGeneralBillRefundLabel() {
             System.Web.UI.WebControls.Label @__ctrl;
             @__ctrl = new System.Web.UI.WebControls.Label();
             @__ctrl.TemplateControl = this;
@@ -470,12 +470,12 @@ namespace ASP {
             @__ctrl.ID = "lblRefundAmt";
             @__ctrl.CssClass = "lblDecimal";
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("Style", "width: 93%;\r\n                                            text-align: right;");
-            @__ctrl.DataBinding += new System.EventHandler(this.__DataBinding__control201);
+            @__ctrl.DataBinding += new System.EventHandler(this.BindGeneralBillRefundLabel);
 
             return @__ctrl;
         }
         
-        public void __DataBinding__control201(object sender, System.EventArgs e) {
+        public void BindGeneralBillRefundLabel(object sender, System.EventArgs e) {
             System.Web.UI.WebControls.Label target;
             target = ((System.Web.UI.WebControls.Label)(sender));
             System.Web.UI.WebControls.RepeaterItem Container;
@@ -484,7 +484,7 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.WebControls.Label BuildGeneralBillLabel4() {
+        private System.Web.UI.WebControls.Label BuildGeneralBillNetLabel() {
             System.Web.UI.WebControls.Label @__ctrl;
             @__ctrl = new System.Web.UI.WebControls.Label();
             @__ctrl.TemplateControl = this;
@@ -492,12 +492,12 @@ namespace ASP {
             @__ctrl.ID = "lblBilNet";
             @__ctrl.CssClass = "lblDecimal";
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("Style", "width: 93%;\r\n                                            text-align: right;");
-            @__ctrl.DataBinding += new System.EventHandler(this.__DataBinding__control202);
+            @__ctrl.DataBinding += new System.EventHandler(this.BindGeneralBillNetLabel);
 
             return @__ctrl;
         }
         
-        public void __DataBinding__control202(object sender, System.EventArgs e) {
+        public void BindGeneralBillNetLabel(object sender, System.EventArgs e) {
             System.Web.UI.WebControls.Label target;
             target = ((System.Web.UI.WebControls.Label)(sender));
             System.Web.UI.WebControls.RepeaterItem Container;
@@ -508,18 +508,18 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.HtmlControls.HtmlInputHidden BuildGeneralBillHidden6() {
+        private System.Web.UI.HtmlControls.HtmlInputHidden BuildGeneralBillAmountHidden() {
             System.Web.UI.HtmlControls.HtmlInputHidden @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlInputHidden();
             @__ctrl.TemplateControl = this;
             ((System.Web.UI.IAttributeAccessor)(@__ctrl)).SetAttribute("type", "hidden");
             @__ctrl.ID = "hdflabbillamt";
-            @__ctrl.DataBinding += new System.EventHandler(this.__DataBinding__control203);
+            @__ctrl.DataBinding += new System.EventHandler(this.BindGeneralBillAmountHidden);
 
             return @__ctrl;
         }
         
-        public void __DataBinding__control203(object sender, System.EventArgs e) {
+        public void BindGeneralBillAmountHidden(object sender, System.EventArgs e) {
             System.Web.UI.HtmlControls.HtmlInputHidden target;
             target = ((System.Web.UI.HtmlControls.HtmlInputHidden)(sender));
             System.Web.UI.WebControls.RepeaterItem Container;
@@ -533,15 +533,15 @@ namespace ASP {
             @__ctrl = new System.Web.UI.DataBoundLiteralControl(2, 1);
             @__ctrl.TemplateControl = this;
             // The static strings close the net amount cell and open the tax cell's style
-            // attribute. The bound style from __DataBind__control204 goes between the quotes.
+            // attribute. The bound style from BindGeneralBillTaxCellStart goes between the quotes.
             @__ctrl.SetStaticString(0, "\r\n                                    </td>\r\n                                    <td style=\'");
             @__ctrl.SetStaticString(1, "\'>\r\n                                        ");
-            @__ctrl.DataBinding += new System.EventHandler(this.__DataBind__control204);
+            @__ctrl.DataBinding += new System.EventHandler(this.BindGeneralBillTaxCellStart);
 
             return @__ctrl;
         }
         
-        public void __DataBind__control204(object sender, System.EventArgs e) {
+        public void BindGeneralBillTaxCellStart(object sender, System.EventArgs e) {
             System.Web.UI.DataBoundLiteralControl target;
             target = ((System.Web.UI.DataBoundLiteralControl)(sender));
             System.Web.UI.WebControls.RepeaterItem Container;
