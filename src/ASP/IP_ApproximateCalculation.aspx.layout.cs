@@ -45,7 +45,7 @@ namespace ASP
             checkBox.Checked = string.Equals(Convert.ToString(value, CultureInfo.CurrentCulture), "Y");
         }
 
-        private void __BuildControl__control144(Control container)
+        private void BuildServiceHeaderTemplate(Control container)
         {
             // The one bound slot sits inside the style attribute of the Tax Amount heading, so the
             // heading hides with the tax cells of the rows.
@@ -58,7 +58,7 @@ namespace ASP
             parser.AddParsedSubObject(literal);
         }
 
-        private DataBoundLiteralControl __BuildControl__control147()
+        private DataBoundLiteralControl BuildServiceRowStart()
         {
             // Static and bound strings alternate: serial, date and service each fill a cell, and
             // the quantity is written into the right-aligned cell that static string 3 opens.
@@ -85,47 +85,47 @@ namespace ASP
 
         // The row's labels and hidden inputs reuse the general bill's binding handlers where
         // they read the same column.
-        private HtmlInputHidden __BuildControl__control148()
+        private HtmlInputHidden BuildServiceQtyHidden()
         {
             return CreateBoundHidden("hdfQty", BindGeneralBillQtyHidden);
         }
 
-        private Label __BuildControl__control149()
+        private Label BuildServiceRateLabel()
         {
             return CreateBoundLabel("lblRate", BindGeneralBillRateLabel);
         }
 
-        private Label __BuildControl__control150()
+        private Label BuildServiceDiscountLabel()
         {
             return CreateBoundLabel("lblDiscount", BindGeneralBillDiscountLabel);
         }
 
-        private Label __BuildControl__control151()
+        private Label BuildServiceAmountLabel()
         {
             return CreateBoundLabel("lblAmount", BindGeneralBillNetLabel);
         }
 
-        private HtmlInputHidden __BuildControl__control152()
+        private HtmlInputHidden BuildServiceRateHidden()
         {
             return CreateBoundHidden("hdfRate", BindGeneralBillRateHidden);
         }
 
-        private HtmlInputHidden __BuildControl__control153()
+        private HtmlInputHidden BuildServiceDiscountHidden()
         {
             return CreateBoundHidden("hdfdiscAmt", BindGeneralBillDiscountHidden);
         }
 
-        private HtmlInputHidden __BuildControl__control154()
+        private HtmlInputHidden BuildServiceAmountHidden()
         {
             return CreateBoundHidden("hdfAmount", BindGeneralBillAmountHidden);
         }
 
-        private HtmlInputHidden __BuildControl__control155()
+        private HtmlInputHidden BuildServiceCopayHidden()
         {
             return CreateBoundHidden("hdfCopay", BindGeneralBillCopayHidden);
         }
 
-        private Label __BuildControl__control156()
+        private Label BuildServiceCopayLabel()
         {
             return CreateBoundLabel("lblCopay", BindServiceCopayLabel);
         }
@@ -136,12 +136,12 @@ namespace ASP
             label.Text = ToText(Field((RepeaterItem)label.BindingContainer, "RPN_COPAYMENT"));
         }
 
-        private Label __BuildControl__control157()
+        private Label BuildServiceRefundLabel()
         {
             return CreateBoundLabel("lblRefund", BindGeneralBillRefundLabel);
         }
 
-        private DataBoundLiteralControl __BuildControl__control158()
+        private DataBoundLiteralControl BuildServiceTaxCellStart()
         {
             // Closes the refund cell and opens the tax cell; the bound slot is the cell's style,
             // set by the same tax test as the header.
@@ -153,12 +153,12 @@ namespace ASP
             return literal;
         }
 
-        private Label __BuildControl__control159()
+        private Label BuildServiceTaxLabel()
         {
             return CreateBoundLabel("lblTax", BindGeneralBillTaxLabel);
         }
 
-        private HtmlInputCheckBox __BuildControl__control161()
+        private HtmlInputCheckBox BuildSchemeCheckBox()
         {
             HtmlInputCheckBox checkBox = new HtmlInputCheckBox();
             checkBox.TemplateControl = this;
@@ -176,32 +176,32 @@ namespace ASP
         private void BuildServiceItemTemplate(Control container)
         {
             IParserAccessor parser = container;
-            parser.AddParsedSubObject(__BuildControl__control147());
-            parser.AddParsedSubObject(__BuildControl__control148());
+            parser.AddParsedSubObject(BuildServiceRowStart());
+            parser.AddParsedSubObject(BuildServiceQtyHidden());
             parser.AddParsedSubObject(new LiteralControl("\r\n                                        </td>\r\n                                        <td style=\"width: 1%; text-align: right;\">\r\n                                            "));
-            parser.AddParsedSubObject(__BuildControl__control149());
+            parser.AddParsedSubObject(BuildServiceRateLabel());
             parser.AddParsedSubObject(new LiteralControl("\r\n                                        </td>\r\n                                        <td style=\"width: 1%; text-align: right;\">\r\n                                            "));
-            parser.AddParsedSubObject(__BuildControl__control150());
+            parser.AddParsedSubObject(BuildServiceDiscountLabel());
             parser.AddParsedSubObject(new LiteralControl("\r\n                                        </td>\r\n                                        <td style=\"width: 1%; text-align: right;\">\r\n                                            "));
-            parser.AddParsedSubObject(__BuildControl__control151());
+            parser.AddParsedSubObject(BuildServiceAmountLabel());
             parser.AddParsedSubObject(new LiteralControl("\r\n                                            "));
-            parser.AddParsedSubObject(__BuildControl__control152());
+            parser.AddParsedSubObject(BuildServiceRateHidden());
             parser.AddParsedSubObject(new LiteralControl("\r\n                                            "));
-            parser.AddParsedSubObject(__BuildControl__control153());
+            parser.AddParsedSubObject(BuildServiceDiscountHidden());
             parser.AddParsedSubObject(new LiteralControl("\r\n                                            "));
-            parser.AddParsedSubObject(__BuildControl__control154());
+            parser.AddParsedSubObject(BuildServiceAmountHidden());
             parser.AddParsedSubObject(new LiteralControl("\r\n                                            "));
-            parser.AddParsedSubObject(__BuildControl__control155());
+            parser.AddParsedSubObject(BuildServiceCopayHidden());
             parser.AddParsedSubObject(new LiteralControl("\r\n                                        </td>\r\n                                        <td style=\"width: 1%; text-align: right;\">\r\n                                            "));
-            parser.AddParsedSubObject(__BuildControl__control156());
+            parser.AddParsedSubObject(BuildServiceCopayLabel());
             parser.AddParsedSubObject(new LiteralControl("\r\n                                        </td>\r\n                                        <td style=\"width: 1%; text-align: right;\">\r\n                                            "));
-            parser.AddParsedSubObject(__BuildControl__control157());
-            parser.AddParsedSubObject(__BuildControl__control158());
-            parser.AddParsedSubObject(__BuildControl__control159());
+            parser.AddParsedSubObject(BuildServiceRefundLabel());
+            parser.AddParsedSubObject(BuildServiceTaxCellStart());
+            parser.AddParsedSubObject(BuildServiceTaxLabel());
             parser.AddParsedSubObject(new LiteralControl("\r\n                                            "));
             parser.AddParsedSubObject(BuildTottaxHidden());
             parser.AddParsedSubObject(new LiteralControl("\r\n                                        </td>\r\n                                        <td style=\"width: 1%; text-align: center;\">\r\n                                            "));
-            parser.AddParsedSubObject(__BuildControl__control161());
+            parser.AddParsedSubObject(BuildSchemeCheckBox());
             parser.AddParsedSubObject(new LiteralControl("\r\n                                        </td>\r\n                                        <td style=\"width: 1%; text-align: center\">\r\n                                            "));
             // The package checkbox goes in the last cell, after the scheme checkbox. Any script or
             // code that looks up the cells by position depends on this order.
@@ -306,13 +306,13 @@ namespace ASP
             parser.AddParsedSubObject(CreateResourceBasedLiteralControl(482, 312, true));
         }
 
-        private Repeater __BuildControlrptService()
+        private Repeater BuildRptService()
         {
             Repeater repeater = new Repeater();
             // The field is assigned before the templates are attached, so page code can reach
             // rptService through the field.
             rptService = repeater;
-            repeater.HeaderTemplate = new CompiledTemplateBuilder(__BuildControl__control144);
+            repeater.HeaderTemplate = new CompiledTemplateBuilder(BuildServiceHeaderTemplate);
             repeater.ItemTemplate = new CompiledTemplateBuilder(BuildServiceItemTemplate);
             repeater.FooterTemplate = new CompiledTemplateBuilder(BuildServiceFooterTemplate);
             repeater.ID = "rptService";
@@ -322,7 +322,7 @@ namespace ASP
             return repeater;
         }
 
-        private void __BuildControl__control169(Control container)
+        private void BuildAdvanceHeader(Control container)
         {
             IParserAccessor parser = container;
             parser.AddParsedSubObject(CreateResourceBasedLiteralControl(794, 1537, true));
@@ -531,7 +531,7 @@ namespace ASP
         /// description. Each amount is rendered twice, once as a visible label and once as a hidden
         /// input, so client script can read the raw value.
         /// </summary>
-        private void __BuildControl__control170(Control container)
+        private void BuildAdvanceItem(Control container)
         {
             IParserAccessor parser = container;
             parser.AddParsedSubObject(BuildReceiptDateLiteral());
@@ -556,7 +556,7 @@ namespace ASP
         /// <summary>
         /// lblnetcash has no data-binding handler, so its text must be set by other code.
         /// </summary>
-        private Label __BuildControl__control183()
+        private Label BuildCashTotalLabel()
         {
             Label label = new Label();
             label.ApplyStyleSheetSkin(this);

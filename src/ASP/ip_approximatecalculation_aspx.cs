@@ -21,12 +21,12 @@ namespace ASP {
         private void @__BuildControlTree(ip_approximatecalculation_aspx @__ctrl) {
             System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n<!DOCTYPE html>\r\n<html>\r\n<head>\r\n    <title>IP Approximate Calculation</title>\r\n</head>\r\n<body>\r\n    "));
-            __parser.AddParsedSubObject(this.@__BuildControlform1());
+            __parser.AddParsedSubObject(this.BuildForm());
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n</body>\r\n</html>\r\n"));
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.HtmlControls.HtmlForm @__BuildControlform1() {
+        private System.Web.UI.HtmlControls.HtmlForm BuildForm() {
             System.Web.UI.HtmlControls.HtmlForm @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlForm();
             @__ctrl.ID = "form1";
@@ -39,9 +39,9 @@ namespace ASP {
             this.hiddecimalcount = this.CreateBoundHidden("hiddecimalcount", null);
             __parser.AddParsedSubObject(this.hiddecimalcount);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        "));
-            __parser.AddParsedSubObject(this.@__BuildControlrptService());
+            __parser.AddParsedSubObject(this.BuildRptService());
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        "));
-            __parser.AddParsedSubObject(this.@__BuildControlrptAdvance());
+            __parser.AddParsedSubObject(this.BuildRptAdvance());
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        "));
             __parser.AddParsedSubObject(this.BuildRptGeneralBill());
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n        "));
@@ -51,7 +51,7 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.HtmlControls.HtmlTableCell __BuildControl__control182() {
+        private System.Web.UI.HtmlControls.HtmlTableCell BuildCashTotalCell() {
             System.Web.UI.HtmlControls.HtmlTableCell @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlTableCell("td");
             // Setting TemplateControl ties the cell to this page, so the cell can use the page's
@@ -70,14 +70,14 @@ namespace ASP {
             System.Web.UI.WebControls.Label __ctrl1;
             // Each footer label is created inside a template, so page code finds it only through
             // the footer RepeaterItem's FindControl, not as a field of this page.
-            __ctrl1 = __BuildControl__control183();
+            __ctrl1 = BuildCashTotalLabel();
             __parser.AddParsedSubObject(__ctrl1);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                    "));
             return @__ctrl;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.WebControls.Label __BuildControl__control185() {
+        private System.Web.UI.WebControls.Label BuildChequeTotalLabel() {
             System.Web.UI.WebControls.Label @__ctrl;
             @__ctrl = new System.Web.UI.WebControls.Label();
             // Applying the page's stylesheet theme before the ID and attributes are set lets the
@@ -90,7 +90,7 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.HtmlControls.HtmlTableCell __BuildControl__control184() {
+        private System.Web.UI.HtmlControls.HtmlTableCell BuildChequeTotalCell() {
             System.Web.UI.HtmlControls.HtmlTableCell @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlTableCell("td");
             @__ctrl.TemplateControl = this;
@@ -103,14 +103,14 @@ namespace ASP {
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                        "));
 
             System.Web.UI.WebControls.Label __ctrl1;
-            __ctrl1 = __BuildControl__control185();
+            __ctrl1 = BuildChequeTotalLabel();
             __parser.AddParsedSubObject(__ctrl1);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                    "));
             return @__ctrl;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.WebControls.Label __BuildControl__control187() {
+        private System.Web.UI.WebControls.Label BuildCardTotalLabel() {
             System.Web.UI.WebControls.Label @__ctrl;
             @__ctrl = new System.Web.UI.WebControls.Label();
             @__ctrl.ApplyStyleSheetSkin(((System.Web.UI.Page)(this)));
@@ -121,7 +121,7 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.HtmlControls.HtmlTableCell __BuildControl__control186() {
+        private System.Web.UI.HtmlControls.HtmlTableCell BuildCardTotalCell() {
             System.Web.UI.HtmlControls.HtmlTableCell @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlTableCell("td");
             @__ctrl.TemplateControl = this;
@@ -134,14 +134,14 @@ namespace ASP {
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                        "));
 
             System.Web.UI.WebControls.Label __ctrl1;
-            __ctrl1 = __BuildControl__control187();
+            __ctrl1 = BuildCardTotalLabel();
             __parser.AddParsedSubObject(__ctrl1);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                    "));
             return @__ctrl;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.WebControls.Label __BuildControl__control189() {
+        private System.Web.UI.WebControls.Label BuildAdvanceBalanceLabel() {
             System.Web.UI.WebControls.Label @__ctrl;
             @__ctrl = new System.Web.UI.WebControls.Label();
             @__ctrl.ApplyStyleSheetSkin(((System.Web.UI.Page)(this)));
@@ -152,7 +152,7 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.HtmlControls.HtmlTableCell __BuildControl__control188() {
+        private System.Web.UI.HtmlControls.HtmlTableCell BuildAdvanceBalanceCell() {
             System.Web.UI.HtmlControls.HtmlTableCell @__ctrl;
             @__ctrl = new System.Web.UI.HtmlControls.HtmlTableCell("td");
             @__ctrl.TemplateControl = this;
@@ -169,14 +169,14 @@ namespace ASP {
             System.Web.UI.WebControls.Label __ctrl1;
             // The balance cell holds the label with the ID lblnetItem, not one named for balance.
             // Code that fills the balance total must look up lblnetItem inside tdBalance.
-            __ctrl1 = __BuildControl__control189();
+            __ctrl1 = BuildAdvanceBalanceLabel();
             __parser.AddParsedSubObject(__ctrl1);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                    "));
             return @__ctrl;
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private void __BuildControl__control181(System.Web.UI.Control __ctrl) {
+        private void BuildAdvanceFooter(System.Web.UI.Control __ctrl) {
             System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
 
             // The footer's leading markup comes from the compiled page's resource block at offset
@@ -185,7 +185,7 @@ namespace ASP {
             __parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(2331, 222, true));
 
             System.Web.UI.HtmlControls.HtmlTableCell __ctrl1;
-            __ctrl1 = __BuildControl__control182();
+            __ctrl1 = BuildCashTotalCell();
             // The footer cells are added in a fixed order: cash, cheque, card, then balance.
             // Reordering these calls reorders the rendered columns without reordering the header
             // columns.
@@ -193,17 +193,17 @@ namespace ASP {
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                    "));
 
             System.Web.UI.HtmlControls.HtmlTableCell __ctrl2;
-            __ctrl2 = __BuildControl__control184();
+            __ctrl2 = BuildChequeTotalCell();
             __parser.AddParsedSubObject(__ctrl2);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                    "));
 
             System.Web.UI.HtmlControls.HtmlTableCell __ctrl3;
-            __ctrl3 = __BuildControl__control186();
+            __ctrl3 = BuildCardTotalCell();
             __parser.AddParsedSubObject(__ctrl3);
             __parser.AddParsedSubObject(new System.Web.UI.LiteralControl("\r\n                                    "));
 
             System.Web.UI.HtmlControls.HtmlTableCell __ctrl4;
-            __ctrl4 = __BuildControl__control188();
+            __ctrl4 = BuildAdvanceBalanceCell();
             __parser.AddParsedSubObject(__ctrl4);
             // This trailing literal adds a 1% spacer cell and then closes the totals row and the
             // table opened in the header template. The footer must therefore render last, or the
@@ -212,7 +212,7 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.WebControls.Repeater __BuildControlrptAdvance() {
+        private System.Web.UI.WebControls.Repeater BuildRptAdvance() {
             System.Web.UI.WebControls.Repeater @__ctrl;
             @__ctrl = new System.Web.UI.WebControls.Repeater();
             this.rptAdvance = @__ctrl;
@@ -220,9 +220,9 @@ namespace ASP {
             // the item template writes one row per data item, and the footer template writes the
             // totals row and closes the table. Markup split across the three only forms valid HTML
             // when all three render in this order.
-            @__ctrl.HeaderTemplate = new System.Web.UI.CompiledTemplateBuilder(new System.Web.UI.BuildTemplateMethod(this.__BuildControl__control169));
-            @__ctrl.ItemTemplate = new System.Web.UI.CompiledTemplateBuilder(new System.Web.UI.BuildTemplateMethod(this.__BuildControl__control170));
-            @__ctrl.FooterTemplate = new System.Web.UI.CompiledTemplateBuilder(new System.Web.UI.BuildTemplateMethod(this.__BuildControl__control181));
+            @__ctrl.HeaderTemplate = new System.Web.UI.CompiledTemplateBuilder(new System.Web.UI.BuildTemplateMethod(this.BuildAdvanceHeader));
+            @__ctrl.ItemTemplate = new System.Web.UI.CompiledTemplateBuilder(new System.Web.UI.BuildTemplateMethod(this.BuildAdvanceItem));
+            @__ctrl.FooterTemplate = new System.Web.UI.CompiledTemplateBuilder(new System.Web.UI.BuildTemplateMethod(this.BuildAdvanceFooter));
             @__ctrl.ID = "rptAdvance";
             // The repeater starts hidden, so neither the bill table nor its footer totals render
             // until other page code sets Visible to true.
@@ -232,7 +232,7 @@ namespace ASP {
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        private System.Web.UI.DataBoundLiteralControl __BuildControl__control191() {
+        private System.Web.UI.DataBoundLiteralControl BuildGeneralBillHeaderLiteral() {
             System.Web.UI.DataBoundLiteralControl @__ctrl;
             @__ctrl = new System.Web.UI.DataBoundLiteralControl(2, 1);
             @__ctrl.TemplateControl = this;
@@ -263,7 +263,7 @@ namespace ASP {
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void BuildGeneralBillHeader(System.Web.UI.Control __ctrl) {
             System.Web.UI.DataBoundLiteralControl __ctrl1;
-            __ctrl1 = __BuildControl__control191();
+            __ctrl1 = BuildGeneralBillHeaderLiteral();
             System.Web.UI.IParserAccessor __parser = ((System.Web.UI.IParserAccessor)(__ctrl));
             __parser.AddParsedSubObject(__ctrl1);
         }
@@ -502,7 +502,7 @@ namespace ASP {
             target = ((System.Web.UI.WebControls.Label)(sender));
             System.Web.UI.WebControls.RepeaterItem Container;
             Container = ((System.Web.UI.WebControls.RepeaterItem)(target.BindingContainer));
-            // The net amount cell shows the AMOUNT column, and hdflabbillamt at 425 holds that
+            // The net amount cell shows the AMOUNT column, and hdflabbillamt holds that
             // same column as a hidden value.
             target.Text = System.Convert.ToString(Microsoft.VisualBasic.CompilerServices.NewLateBinding.LateIndexGet(Container.DataItem, new object[] { "AMOUNT" }, null), System.Globalization.CultureInfo.CurrentCulture);
         }
